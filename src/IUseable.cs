@@ -1,0 +1,7 @@
+/// <summary>
+/// Single no-argument action; each implementer decides what using it does.
+/// </summary>
+public interface IUseable
+{
+    void Use();
+}

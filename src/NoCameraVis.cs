@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class NoCameraVis : MonoBehaviour
+{
+    void OnBecameInvisible()
+    {
+        Destroy(this.gameObject);
+    }
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class OnTexture : MonoBehaviour
+{
+    public GameObject obj1;
+    public GameObject obj2;
+    public GameObject obj3;
+    public GameObject obj4;
+    public GameObject obj5;
+
+
+
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.CompareTag("Player"))
+        {
+            obj1.SetActive(true);
+            obj2.SetActive(false);
+
+
+
+        }
+    }
+}
