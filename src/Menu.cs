@@ -126,7 +126,7 @@ public class Menu : MonoBehaviour
     }
     public void Prodolgite() //продолжить игру
     {
-
+        SceneManager.LoadScene("LOADING");
     }
 
     public void NextLevel()

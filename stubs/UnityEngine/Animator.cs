@@ -1,0 +1,36 @@
+// Stand-in for Unity's UnityEngine.Animator: keeps layer weights, speed and the triggers set; nothing is animated.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Animator : Behaviour
+    {
+        readonly Dictionary<int, float> weights = new Dictionary<int, float>( );
+        readonly HashSet<string> triggers = new HashSet<string>( );
+
+        public float speed { get; set; } = 1f;
+
+        public void SetLayerWeight( int layerIndex, float weight )
+        {
+            weights[layerIndex] = weight;
+        }
+
+        public float GetLayerWeight( int layerIndex )
+        {
+            return weights.TryGetValue( layerIndex, out float weight ) ? weight : 0f;
+        }
+
+        public void SetTrigger( string name )
+        {
+            triggers.Add( name );
+        }
+
+        /// <summary>
+        /// A trigger reads true once set, as no state machine consumes it here.
+        /// </summary>
+        public bool GetBool( string name )
+        {
+            return triggers.Contains( name );
+        }
+    }
+}

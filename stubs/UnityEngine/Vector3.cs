@@ -1,0 +1,44 @@
+// Stand-in for Unity's UnityEngine.Vector3: a 3D vector with real arithmetic.
+using System.Globalization;
+
+namespace UnityEngine
+{
+    public struct Vector3
+    {
+        public float x;
+        public float y;
+        public float z;
+
+        public Vector3( float x, float y, float z )
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+
+        public static Vector3 operator +( Vector3 a, Vector3 b )
+        {
+            return new Vector3( a.x + b.x, a.y + b.y, a.z + b.z );
+        }
+
+        public static Vector3 operator *( Vector3 a, float d )
+        {
+            return new Vector3( a.x * d, a.y * d, a.z * d );
+        }
+
+        public static implicit operator Vector2( Vector3 v )
+        {
+            return new Vector2( v.x, v.y );
+        }
+
+        public static implicit operator Vector3( Vector2 v )
+        {
+            return new Vector3( v.x, v.y, 0 );
+        }
+
+        public override string ToString( )
+        {
+            return string.Format( CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z );
+        }
+    }
+}
