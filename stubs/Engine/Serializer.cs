@@ -1,6 +1,7 @@
 // The engine's part, in place of Unity's serializer: fills a script's serialized fields as a scene would,
 // and sets one as the inspector would.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using UnityEngine;
@@ -14,9 +15,11 @@ namespace Engine
         /// <summary>
         /// Gives every empty serialized field a value: strings "", [Serializable] classes an instance, and
         /// reference fields a hidden placeholder object named after the field, whose own fields are filled too.
+        /// The scripts of one object share the placeholders of one name, as one scene object wired to both.
         /// </summary>
-        public static void Fill( object target )
+        public static void Fill( object target, Dictionary<string, GameObject> shared = null )
         {
+            shared ??= new Dictionary<string, GameObject>( );
             foreach ( FieldInfo f in target.GetType( ).GetFields( Fields ) )
             {
                 if ( !( f.IsPublic || f.IsDefined( typeof( SerializeField ) ) ) || f.IsInitOnly || f.GetValue( target ) != null )
@@ -30,22 +33,27 @@ namespace Engine
                 }
                 else if ( t == typeof( GameObject ) )
                 {
-                    f.SetValue( target, Placeholder( f.Name ) );
+                    f.SetValue( target, Placeholder( f.Name, shared ) );
                 }
                 else if ( t == typeof( Transform ) )
                 {
-                    f.SetValue( target, Placeholder( f.Name ).transform );
+                    f.SetValue( target, Placeholder( f.Name, shared ).transform );
                 }
                 else if ( typeof( Component ).IsAssignableFrom( t ) )
                 {
-                    Component c = Placeholder( f.Name ).AddComponent( t );
-                    Fill( c );
+                    GameObject go = Placeholder( f.Name, shared );
+                    Component c = go.components.Find( t.IsInstanceOfType );
+                    if ( c == null )
+                    {
+                        c = go.AddComponent( t );
+                        Fill( c );
+                    }
                     f.SetValue( target, c );
                 }
                 else if ( t.IsClass && ( t.Attributes & TypeAttributes.Serializable ) != 0 && !typeof( Delegate ).IsAssignableFrom( t ) )
                 {
                     object o = Activator.CreateInstance( t );
-                    Fill( o );
+                    Fill( o, shared );
                     f.SetValue( target, o );
                 }
             }
@@ -79,10 +87,14 @@ namespace Engine
             return target.GetType( ).GetField( name, Fields ) ?? throw new ArgumentException( target.GetType( ).Name + " has no field " + name );
         }
 
-        static GameObject Placeholder( string name )
+        static GameObject Placeholder( string name, Dictionary<string, GameObject> shared )
         {
-            GameObject go = new GameObject( name );
-            go.SetActive( false );
+            if ( !shared.TryGetValue( name, out GameObject go ) )
+            {
+                go = new GameObject( name );
+                go.SetActive( false );
+                shared[name] = go;
+            }
             return go;
         }
     }

@@ -79,7 +79,8 @@ namespace Engine
             }
             foreach ( GameObject go in built )
             {
-                go.components.ForEach( Serializer.Fill );
+                Dictionary<string, GameObject> shared = new Dictionary<string, GameObject>( );
+                go.components.ForEach( c => Serializer.Fill( c, shared ) );
             }
             foreach ( MonoBehaviour s in Live( ) )
             {
