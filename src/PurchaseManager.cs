@@ -41,11 +41,6 @@ public class PurchaseManager : MonoBehaviour, IStoreListener
     /// </summary>
     public void BuyNonConsumable(string id)
     {
-        if (controller == null)
-        {
-            Debug.Log("Store is not initialized");
-            return;
-        }
         controller.InitiatePurchase(id);
     }
 

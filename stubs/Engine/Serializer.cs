@@ -50,7 +50,7 @@ namespace Engine
                     }
                     f.SetValue( target, c );
                 }
-                else if ( t.IsClass && ( t.Attributes & TypeAttributes.Serializable ) != 0 && !typeof( Delegate ).IsAssignableFrom( t ) )
+                else if ( t.IsClass && ( t.Attributes & TypeAttributes.Serializable ) != 0 )
                 {
                     object o = Activator.CreateInstance( t );
                     Fill( o, shared );

@@ -59,12 +59,7 @@ namespace Engine
         public static void Build( Assembly game, params string[] spec )
         {
             Stage.game = game;
-            foreach ( GameObject o in objects )
-            {
-                o.destroyed = true;
-                o.components.ForEach( c => c.destroyed = true );
-            }
-            objects.Clear( );
+            objects.ToList( ).ForEach( Kill );
             dying.Clear( );
             List<GameObject> built = new List<GameObject>( );
             foreach ( string entry in spec )
@@ -265,9 +260,7 @@ namespace Engine
                 }
                 else if ( obj is GameObject go )
                 {
-                    go.destroyed = true;
-                    go.components.ForEach( c => c.destroyed = true );
-                    objects.Remove( go );
+                    Kill( go );
                 }
                 else if ( obj is Component c )
                 {
@@ -275,6 +268,13 @@ namespace Engine
                     c.gameObject.components.Remove( c );
                 }
             }
+        }
+
+        static void Kill( GameObject go )
+        {
+            go.destroyed = true;
+            go.components.ForEach( c => c.destroyed = true );
+            objects.Remove( go );
         }
 
         static Type Type( string name )
