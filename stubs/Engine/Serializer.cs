@@ -50,7 +50,7 @@ namespace Engine
                     }
                     f.SetValue( target, c );
                 }
-                else if ( t.IsClass && ( t.Attributes & TypeAttributes.Serializable ) != 0 )
+                else if ( t.IsClass && t.IsDefined( typeof( SerializableAttribute ), false ) )
                 {
                     object o = Activator.CreateInstance( t );
                     Fill( o, shared );
