@@ -185,18 +185,16 @@ namespace Engine
         }
 
         /// <summary>
-        /// Awake for the scripts of an object made while running; Start comes before its first frame.
+        /// Awake for the scripts of a copy made while running, which is always shown; Start comes before its
+        /// first frame.
         /// </summary>
         internal static void Wake( GameObject go )
         {
             foreach ( MonoBehaviour s in go.components.OfType<MonoBehaviour>( ) )
             {
                 s.started = false;
-                s.awoken = go.activeSelf;
-                if ( s.awoken )
-                {
-                    Call( s, "Awake" );
-                }
+                s.awoken = true;
+                Call( s, "Awake" );
             }
         }
 
