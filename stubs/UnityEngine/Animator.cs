@@ -1,4 +1,5 @@
-// Stand-in for Unity's UnityEngine.Animator: keeps layer weights, speed and the triggers set; nothing is animated.
+// Stand-in for Unity's UnityEngine.Animator: keeps layer weights, speed and the triggers set, in order; nothing is
+// animated.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -6,9 +7,19 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<int, float> weights = new Dictionary<int, float>( );
-        readonly HashSet<string> triggers = new HashSet<string>( );
+        readonly List<string> triggers = new List<string>( );
 
         public float speed { get; set; } = 1f;
+
+        /// <summary>
+        /// The layers given a weight, which the example prints.
+        /// </summary>
+        public IEnumerable<int> weightedLayers => weights.Keys;
+
+        /// <summary>
+        /// Every trigger set, in order, which the example prints.
+        /// </summary>
+        public IReadOnlyList<string> triggersSet => triggers;
 
         public void SetLayerWeight( int layerIndex, float weight )
         {

@@ -1,4 +1,5 @@
-// Stand-in for Unity's UnityEngine.Physics2D: keeps the ignored collider and layer pairs; no physics runs.
+// Stand-in for Unity's UnityEngine.Physics2D: keeps and prints the ignored collider and layer pairs; no physics runs.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -11,6 +12,7 @@ namespace UnityEngine
         public static void IgnoreCollision( Collider2D collider1, Collider2D collider2, bool ignore = true )
         {
             Keep( colliders, ( collider1, collider2 ), ( collider2, collider1 ), ignore );
+            Console.WriteLine( ( ignore ? "ignored" : "restored" ) + " collision between " + Name( collider1 ) + " and " + Name( collider2 ) );
         }
 
         public static bool GetIgnoreCollision( Collider2D collider1, Collider2D collider2 )
@@ -21,11 +23,17 @@ namespace UnityEngine
         public static void IgnoreLayerCollision( int layer1, int layer2, bool ignore = true )
         {
             Keep( layers, ( layer1, layer2 ), ( layer2, layer1 ), ignore );
+            Console.WriteLine( ( ignore ? "ignored" : "restored" ) + " collision between layers " + layer1 + " and " + layer2 );
         }
 
         public static bool GetIgnoreLayerCollision( int layer1, int layer2 )
         {
             return layers.Contains( ( layer1, layer2 ) );
+        }
+
+        static string Name( Collider2D collider )
+        {
+            return collider == null ? "nothing" : collider.name;
         }
 
         static void Keep<T>( HashSet<T> pairs, T pair, T reversed, bool ignore )
