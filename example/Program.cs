@@ -9,6 +9,9 @@ using CnControls;
 using Engine;
 using UnityEngine;
 using UnityEngine.UI;
+using View = (System.Collections.Generic.Dictionary<UnityEngine.GameObject, bool> shown,
+    System.Collections.Generic.Dictionary<UnityEngine.UI.Button, bool> buttons,
+    System.Collections.Generic.Dictionary<(UnityEngine.GameObject, string), string> states, int? coins);
 
 public static class Program
 {
@@ -108,7 +111,7 @@ public static class Program
         }
     }
 
-    static (Dictionary<GameObject, bool> shown, Dictionary<Button, bool> buttons, Dictionary<(GameObject, string), string> states, int? coins) Look( )
+    static View Look( )
     {
         GameObject[] objects = Stage.Objects.ToArray( );
         return (
@@ -191,8 +194,7 @@ public static class Program
         return float.Parse( text, CultureInfo.InvariantCulture );
     }
 
-    static void Tell( (Dictionary<GameObject, bool> shown, Dictionary<Button, bool> buttons, Dictionary<(GameObject, string), string> states, int? coins) before,
-                      (Dictionary<GameObject, bool> shown, Dictionary<Button, bool> buttons, Dictionary<(GameObject, string), string> states, int? coins) after )
+    static void Tell( View before, View after )
     {
         foreach ( var o in after.shown )
         {
