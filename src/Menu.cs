@@ -62,7 +62,8 @@ public class Menu : MonoBehaviour
 
     public void UnityADS() 
     {
-        // Both checks may pass, in which case Initialize and Show run twice in one call.
+        // The second check initializes and shows only while Unity Ads is not yet initialized, so
+        // Initialize and Show run once in one call.
         if(Advertisement.IsReady())
         {
             Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
@@ -75,7 +76,7 @@ public class Menu : MonoBehaviour
             Debug.Log("NoADS1");
         }
 
-        if (Advertisement.isSupported)
+        if (Advertisement.isSupported && !Advertisement.isInitialized)
         {
             Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
             Advertisement.Show();
@@ -89,12 +90,16 @@ public class Menu : MonoBehaviour
     }
 
     /// <summary>
-    /// Each click creates a new interstitial and drops the reference to the previous one; the ad is
-    /// shown from OnAdLoaded once loading finishes.
+    /// Each click destroys the previous interstitial and creates a new one; the ad is shown from
+    /// OnAdLoaded once loading finishes.
     /// </summary>
     public void Click()
     {
 
+        if (ad != null)
+        {
+            ad.Destroy();
+        }
         ad = new InterstitialAd(gameOverAD);
         AdRequest request = new AdRequest.Builder().Build();
         ad.LoadAd(request);

@@ -18,7 +18,7 @@ public class Panels : MonoBehaviour {
 	{
 		if (other.CompareTag ("Player")) {
 			tp.SetActive (true);
-			// Play stays frozen until one of the close methods sets timeScale back to 1.
+			// Play stays frozen until a close method or a scene load sets timeScale back to 1.
 			Time.timeScale = 0f;
 		}
 	}
@@ -54,10 +54,12 @@ public class Panels : MonoBehaviour {
 	}
 
 	public void StartGame(){
+		Time.timeScale = 1f;
 		SceneManager.LoadScene (2);
 	}
 
 	public void Menu(){
+		Time.timeScale = 1f;
 		SceneManager.LoadScene (0);
 	}
 
@@ -83,7 +85,10 @@ public class Panels : MonoBehaviour {
 		SceneManager.LoadScene ("LOADING");
 
 		// LoadScene only takes effect later, so this object still creates and requests the
-		// interstitial before it unloads.
+		// interstitial before it unloads; an earlier one of this object is destroyed first.
+		if (this.ad != null) {
+			this.ad.Destroy ();
+		}
 		this.ad = new InterstitialAd(gameOverAD);
 		AdRequest request = new AdRequest.Builder().Build();
 		this.ad.LoadAd(request);

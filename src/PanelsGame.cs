@@ -17,8 +17,7 @@ public class PanelsGame : MonoBehaviour {
 	{
 		if (other.CompareTag ("Player")) {
 			tp.SetActive (true);
-			// Time stays stopped until a ClosePanel method runs; StartGame and Menu leave
-			// timeScale unchanged.
+			// Time stays stopped until a ClosePanel method, StartGame or Menu runs.
 			Time.timeScale = 0f;
 		}
 	}
@@ -51,10 +50,12 @@ public class PanelsGame : MonoBehaviour {
 	}
 
 	public void StartGame(){
+		Time.timeScale = 1f;
 		SceneManager.LoadScene (2);
 	}
 
 	public void Menu(){
+		Time.timeScale = 1f;
 		SceneManager.LoadScene (0);
 	}
 		

@@ -39,7 +39,11 @@ public class SawRotate : MonoBehaviour
             GameObject blood = Instantiate( bloodPref, bloodPos.transform.position, Quaternion.identity );
             Destroy( blood, 1.5f );
 			
-			// Each player hit creates and loads a new ad; the previous reference is dropped.
+			// Each player hit destroys the previous ad, then creates and loads a new one.
+			if( ad != null )
+			{
+				ad.Destroy();
+			}
 			ad = new InterstitialAd( gameOverAD );
 			AdRequest request = new AdRequest.Builder().Build();
 			ad.LoadAd(request);
@@ -57,7 +61,7 @@ public class SawRotate : MonoBehaviour
 	
 	public void OnAdLoaded( object sender, System.EventArgs args )
 	{
-		// Shows whichever ad is stored in the field when the load event fires.
+		// Earlier ads are destroyed before they load, so the ad in the field is the one that loaded.
 		ad.Show(); 
 	}
 	

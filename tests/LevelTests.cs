@@ -203,10 +203,13 @@ public class LevelTests : SceneTest
             Press( script, close );
             Assert.Equal( 1f, Time.timeScale );
         }
-        Press( script, "StartGame" );
-        Assert.Equal( 2, SceneManager.GetActiveScene( ).buildIndex );
-        Press( script, "Menu" );
-        Assert.Equal( 0, SceneManager.GetActiveScene( ).buildIndex );
+        foreach ( ( string button, int scene ) in new[] { ( "StartGame", 2 ), ( "Menu", 0 ) } )
+        {
+            Enter( script, "Player" );
+            Press( script, button );
+            Assert.Equal( scene, SceneManager.GetActiveScene( ).buildIndex );
+            Assert.Equal( 1f, Time.timeScale );
+        }
     }
 
     [Fact]

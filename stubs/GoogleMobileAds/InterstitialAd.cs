@@ -9,6 +9,7 @@ namespace GoogleMobileAds.Api
     {
         readonly string adUnitId;
         bool loaded;
+        bool destroyed;
 
         public event EventHandler<EventArgs> OnAdLoaded;
 
@@ -26,9 +27,21 @@ namespace GoogleMobileAds.Api
         {
             Stage.NextFrame( ( ) =>
             {
-                loaded = true;
-                OnAdLoaded?.Invoke( this, EventArgs.Empty );
+                if ( !destroyed )
+                {
+                    loaded = true;
+                    OnAdLoaded?.Invoke( this, EventArgs.Empty );
+                }
             } );
+        }
+
+        /// <summary>
+        /// A destroyed interstitial neither finishes loading nor shows.
+        /// </summary>
+        public void Destroy( )
+        {
+            destroyed = true;
+            loaded = false;
         }
 
         public void Show( )

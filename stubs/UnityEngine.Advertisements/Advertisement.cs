@@ -9,6 +9,8 @@ namespace UnityEngine.Advertisements
 
         public static bool isSupported => true;
 
+        public static bool isInitialized => initialized;
+
         public static void Initialize( string gameId, bool testMode )
         {
             initialized = true;
