@@ -8,11 +8,11 @@ public class money : MonoBehaviour
     {
         GameManager.Instance.CollectedCoins += 1000;
         a = 1;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
@@ -22,11 +22,11 @@ public class money : MonoBehaviour
     {
         GameManager.Instance.CollectedCoins +=100;
         a = 1;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
@@ -36,11 +36,11 @@ public class money : MonoBehaviour
     {
         GameManager.Instance.CollectedCoins += 400;
         a = 1;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
@@ -50,11 +50,11 @@ public class money : MonoBehaviour
     {
         GameManager.Instance.CollectedCoins += 350;
         a = 1;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
@@ -63,11 +63,11 @@ public class money : MonoBehaviour
     {
         GameManager.Instance.CollectedCoins += 5000;
         a = 1;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
@@ -76,11 +76,11 @@ public class money : MonoBehaviour
     public void ButtonByuReset()
     {
         GameManager.Instance.CollectedCoins = 0;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
@@ -89,11 +89,11 @@ public class money : MonoBehaviour
     {
         GameManager.Instance.CollectedCoins += 500;
         a = 1;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
@@ -103,11 +103,11 @@ public class money : MonoBehaviour
     {
         GameManager.Instance.CollectedCoins += 700;
         a = 1;
-        if (PlayerPrefs.GetInt(("Score")) < GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") < GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
-        if (PlayerPrefs.GetInt(("Score")) > GameManager.Instance.CollectedCoins)
+        if (PlayerPrefs.GetInt("Score") > GameManager.Instance.CollectedCoins)
         {
             PlayerPrefs.SetInt("Score", GameManager.Instance.CollectedCoins);
         }
