@@ -20,8 +20,8 @@ public class PrefEnemy : MonoBehaviour
         // four more hits.
         if ( a == 6 )
         {
-            GameObject e = Instantiate( enemy1, pos1.transform.position, Quaternion.identity );
-            GameObject e2 = Instantiate( enemy1, pos2.transform.position, Quaternion.identity );
+            Instantiate( enemy1, pos1.transform.position, Quaternion.identity );
+            Instantiate( enemy1, pos2.transform.position, Quaternion.identity );
             a = 2;
         } 
     }

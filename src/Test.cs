@@ -18,7 +18,7 @@ public class Test : MonoBehaviour
         if(gat%4 == 0 )
         {
             gat = 1;
-            GameObject w = Instantiate(weapon, PosWeapon.transform.position, Quaternion.identity );
+            Instantiate(weapon, PosWeapon.transform.position, Quaternion.identity );
         }
     }
 }

@@ -49,11 +49,10 @@ public class bossProtected : MonoBehaviour
             if ( b != 1 )
             {
                 warning.SetActive( false );
-                // This local c is separate from the field this.c, which is set below.
-                GameObject c = Instantiate( circle, CirclePos.transform.position, Quaternion.identity );
-                c.transform.parent = transform;
-                Destroy( c, d );
-                this.c = 1;
+                GameObject newCircle = Instantiate( circle, CirclePos.transform.position, Quaternion.identity );
+                newCircle.transform.parent = transform;
+                Destroy( newCircle, d );
+                c = 1;
                 b = 1;
             }
             
